@@ -76,16 +76,16 @@ namespace usporadaniKlavesnice
         public bool automat = false;
         public bool rozliseni;
         string klavesnice;
-        kalibruj fu = new kalibruj();
+        EMCCS.kalibruj fu = new EMCCS.kalibruj();
         Hough hough = new Hough();
         Kontaktni kontaktni = new Kontaktni();
         Programy programy = new Programy();
         Mouse mouse = new Mouse();
-        detska detska = new detska();
+        EMCCS.detska detska = new EMCCS.detska();
         frekvencni frekvencni = new frekvencni();
         normal Normal = new normal();
         piktogramova piktogramova = new piktogramova();
-        FrekvencniBez frekvencniBez = new FrekvencniBez();
+        EMCCS.FrekvencniBez frekvencniBez = new EMCCS.FrekvencniBez();
         StatusBar stavovyRadek = new StatusBar();
         
 
@@ -566,6 +566,7 @@ namespace usporadaniKlavesnice
                                 CelkemRadek = Normal.vratCelkemRadky();
                                 CelkemSloupec = Normal.vratCelkemSloupce();
                                 _arr = Normal.vratbuttony();
+                                nactiProgramy();
                                 nactiMouse();
                                 nactiKontaktni();
                             }
@@ -644,6 +645,7 @@ namespace usporadaniKlavesnice
                                         CelkemRadek = this.frekvencni.vratCelkemRadky();
                                         CelkemSloupec = this.frekvencni.vratCelkemSloupce();
                                         _arr = this.frekvencni.vratbuttony();
+                                        nactiProgramy();
                                         nactiMouse();
                                         nactiKontaktni();
                                     }
@@ -676,6 +678,7 @@ namespace usporadaniKlavesnice
                                                 CelkemRadek = frekvencniBez.vratCelkemRadky();
                                                 CelkemSloupec = frekvencniBez.vratCelkemSloupce();
                                                 _arr = frekvencniBez.vratbuttony();
+                                                nactiProgramy();
                                                 nactiMouse();
                                                 nactiKontaktni();
                                             }
@@ -709,6 +712,7 @@ namespace usporadaniKlavesnice
                                     CelkemRadek = this.detska.vratCelkemRadky();
                                     CelkemSloupec = this.detska.vratCelkemSloupce();
                                     _arr = this.detska.vratbuttony();
+                                    nactiProgramy();
                                     nactiMouse();
                                     nactiKontaktni();
                                 }
@@ -988,6 +992,16 @@ namespace usporadaniKlavesnice
             // This pause blocks the UI thread for half a second while speech starts.
             System.Threading.Thread.Sleep(500);
         }
+        /// <summary>
+        /// A single character is sent bare, unless SendKeys reserves it (+ ^ % ~ ( ) { } [ ]); such
+        /// a character and a named key such as Enter or BackSpace go in braces.
+        /// </summary>
+        private static string klavesaProSendKeys(string klavesa)
+        {
+            if (klavesa.Length == 1 && "+^%~(){}[]".IndexOf(klavesa) < 0)
+                return klavesa;
+            return "{" + klavesa + "}";
+        }
         public void automatPohyb(string kodKlavesy)
         {
             #region Scan
@@ -1225,8 +1239,25 @@ namespace usporadaniKlavesnice
                             CelkemSloupec = kontaktni.vratCelkemSloupce();
                             #endregion
                         }
+                        else if (_arr[radek, sloupec].Name == "Programy")
+                        {
+                            for (int i = 0; i < CelkemRadek; i++)
+                            {
+                                for (int j = 1; j < CelkemSloupec; j++)
+                                {
+                                    _arr[i, j].BackColor = Color.White;
+                                    this.Invalidate();
+                                }
+                            }
+                            _arr = programy.vratbuttony();
+                            radek = programy.vratradky();
+                            sloupec = programy.vratsloupce();
+                            _arr[radek, sloupec].BackColor = Color.Yellow;
+                            CelkemRadek = programy.vratCelkemRadky();
+                            CelkemSloupec = programy.vratCelkemSloupce();
+                        }
                         #region back
-                        else if (_arr[radek, sloupec].Name == "Zpet_k" || _arr[radek, sloupec].Text == "Zpet")
+                        else if (_arr[radek, sloupec].Name == "Zpet_k" || _arr[radek, sloupec].Name == "Zpet_p" || _arr[radek, sloupec].Text == "Zpet")
                         {
                             tlacitkoZpet();
                             ReturnToStart();
@@ -1259,39 +1290,37 @@ namespace usporadaniKlavesnice
                         {
                         }
                         #region ch
-                        else if (_arr[radek, sloupec].Text == "ch" || _arr[radek, sloupec].Text == "CH")
+                        else if (_arr[radek, sloupec].Name == "ch" || _arr[radek, sloupec].Name == "CH")
                         {
-                            if (_arr[radek, sloupec].Text == "ch")
+                            if (_arr[radek, sloupec].Name == "ch")
                             {
                                 // Czech "ch" is one key but two letters, so it is sent as two
                                 // keystrokes.
-                                System.Windows.Forms.SendKeys.Send("{c}");
-                                System.Windows.Forms.SendKeys.Send("{h}");
+                                System.Windows.Forms.SendKeys.Send("c");
+                                System.Windows.Forms.SendKeys.Send("h");
                             }
                             else
                             {
-                                System.Windows.Forms.SendKeys.Send("{C}");
-                                System.Windows.Forms.SendKeys.Send("{H}");
+                                System.Windows.Forms.SendKeys.Send("C");
+                                System.Windows.Forms.SendKeys.Send("H");
                             }
                         }
                         #endregion
                         else if (klavesnice == "frekvencni")
                         {
                             #region Frekvencni-nevypis
-                            // A cell in rows 0-6, columns 0-1 is a suggested word. Confirming it
-                            // types the rest of the word, adds a space and clears the suggestions.
+                            // A cell in rows 0-6, columns 0-1 is a suggested word. The letters typed
+                            // so far were not sent, so confirming it types the whole word, adds a
+                            // space and clears the suggestions.
                             if (radek >= 0 && radek <= 6 && sloupec >= 0 && sloupec <= 1)
                             {
                                 string nove = _arr[radek, sloupec].Name;
                                 label1.Text = nove;
                                 label4.Text = nove;
                                 vzor.Text = nove;
-                                string s = vzor.Text;
-                                for (int i = s.Length; i < nove.Length; i++)
+                                for (int i = 0; i < nove.Length; i++)
                                 {
-                                    // Braces make SendKeys type the character literally, including
-                                    // +, ^, % and ~.
-                                    System.Windows.Forms.SendKeys.Send("{" + nove[i] + "}");
+                                    System.Windows.Forms.SendKeys.Send(nove[i].ToString());
                                 }
                                 System.Windows.Forms.SendKeys.Send(" ");
 
@@ -1385,8 +1414,7 @@ namespace usporadaniKlavesnice
                             vzor.Text = vzor.Text + _arr[radek, sloupec].Name;
                             label1.Text = label1.Text + _arr[radek, sloupec].Name;
 
-                            // Braces make SendKeys type the key name literally.
-                            System.Windows.Forms.SendKeys.Send("{" +_arr[radek, sloupec].Name+"}");
+                            System.Windows.Forms.SendKeys.Send(klavesaProSendKeys(_arr[radek, sloupec].Name));
                         }
                     }
                     // This runs after every action in scanning mode and starts column scanning
@@ -1616,8 +1644,25 @@ namespace usporadaniKlavesnice
                             CelkemSloupec = kontaktni.vratCelkemSloupce();
                             #endregion
                         }
+                        else if (_arr[radek, sloupec].Name == "Programy")
+                        {
+                            for (int i = 0; i < CelkemRadek; i++)
+                            {
+                                for (int j = 1; j < CelkemSloupec; j++)
+                                {
+                                    _arr[i, j].BackColor = Color.White;
+                                    this.Invalidate();
+                                }
+                            }
+                            _arr = programy.vratbuttony();
+                            radek = programy.vratradky();
+                            sloupec = programy.vratsloupce();
+                            _arr[radek, sloupec].BackColor = Color.Yellow;
+                            CelkemRadek = programy.vratCelkemRadky();
+                            CelkemSloupec = programy.vratCelkemSloupce();
+                        }
                         #region back
-                        else if (_arr[radek, sloupec].Name == "Zpet_k" || _arr[radek, sloupec].Text == "Zpet")
+                        else if (_arr[radek, sloupec].Name == "Zpet_k" || _arr[radek, sloupec].Name == "Zpet_p" || _arr[radek, sloupec].Text == "Zpet")
                         {
                             tlacitkoZpet();
                             ReturnToStart();
@@ -1647,17 +1692,17 @@ namespace usporadaniKlavesnice
                         {
                         }
                         #region ch
-                        else if (_arr[radek, sloupec].Text == "ch" || _arr[radek, sloupec].Text == "CH")
+                        else if (_arr[radek, sloupec].Name == "ch" || _arr[radek, sloupec].Name == "CH")
                         {
-                            if (_arr[radek, sloupec].Text == "ch")
+                            if (_arr[radek, sloupec].Name == "ch")
                             {
-                                System.Windows.Forms.SendKeys.Send("{c}");
-                                System.Windows.Forms.SendKeys.Send("{h}");
+                                System.Windows.Forms.SendKeys.Send("c");
+                                System.Windows.Forms.SendKeys.Send("h");
                             }
                             else
                             {
-                                System.Windows.Forms.SendKeys.Send("{C}");
-                                System.Windows.Forms.SendKeys.Send("{H}");
+                                System.Windows.Forms.SendKeys.Send("C");
+                                System.Windows.Forms.SendKeys.Send("H");
                             }
                         }
                         #endregion
@@ -1670,10 +1715,9 @@ namespace usporadaniKlavesnice
                                 label1.Text = nove;
                                 label4.Text = nove;
                                 vzor.Text = nove;
-                                string s = vzor.Text;
-                                for (int i = s.Length; i < nove.Length; i++)
+                                for (int i = 0; i < nove.Length; i++)
                                 {
-                                    System.Windows.Forms.SendKeys.Send("{" + nove[i] + "}");
+                                    System.Windows.Forms.SendKeys.Send(nove[i].ToString());
                                 }
                                 System.Windows.Forms.SendKeys.Send(" ");
 
@@ -1760,7 +1804,7 @@ namespace usporadaniKlavesnice
                             vzor.Text = vzor.Text + _arr[radek, sloupec].Name;
                             label1.Text = label1.Text + _arr[radek, sloupec].Name;
 
-                            System.Windows.Forms.SendKeys.Send("{" + _arr[radek, sloupec].Name + "}");
+                            System.Windows.Forms.SendKeys.Send(klavesaProSendKeys(_arr[radek, sloupec].Name));
                         }
                     }
                     // A sound is played on every confirm.
@@ -2494,6 +2538,21 @@ namespace usporadaniKlavesnice
                     if (f.Name != "Form1")
                         f.Close();
                 }
+            }
+
+            /// <summary>
+            /// The intro head check: the current frame goes through the grayscale and threshold
+            /// filter, the Hough child shows the result, and the warning stays while no head
+            /// circle is found.
+            /// </summary>
+            private void hough_timer_Tick(object sender, EventArgs e)
+            {
+                Bitmap snimek = (Bitmap)pictureBox1.Image.Clone();
+                Bitmap filtrovany = filter.Apply(snimek);
+                circleTransform.ProcessImage(filtrovany);
+                pocet = circleTransform.CirclesCount;
+                hough.pictureBox1.Image = filtrovany;
+                label6.Visible = pocet == 0;
             }
 
             /// <summary>

@@ -1,0 +1,210 @@
+using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using usporadaniKlavesnice;
+
+/// <summary>
+/// Runs the program as a user does: the camera stand-in shows a picture, init's Start opens
+/// Form1, "Pokračuj", "Kalibrovat", the six positions and START load the keyboard.
+/// </summary>
+static class Beh
+{
+    public static readonly string Kamery = Path.Combine(Path.GetTempPath(), "emccs-testy-kamery");
+    public static readonly string Kamera = Path.Combine(Kamery, "kamera");
+    public static readonly string Vystup = Environment.GetEnvironmentVariable("EMCCS_VYSTUP") ?? "/tmp/emccs";
+    public static readonly string Nastaveni = Path.Combine(Application.StartupPath, "nastaveni", "nastaveni.txt");
+
+    static Beh()
+    {
+        Directory.CreateDirectory(Kamera);
+        Environment.SetEnvironmentVariable("EMCCS_KAMERY", Kamery);
+        Ukaz(Krouzek());
+    }
+
+    /// <summary>
+    /// From now on the camera sees this picture.
+    /// </summary>
+    public static void Ukaz(Bitmap obraz)
+    {
+        string docasny = Path.Combine(Kamery, "snimek.tmp");
+        obraz.Save(docasny, ImageFormat.Png);
+        foreach (string stary in Directory.GetFiles(Kamera))
+            File.Delete(stary);
+        File.Move(docasny, Path.Combine(Kamera, "snimek.png"));
+    }
+
+    /// <summary>
+    /// A light ring of radius 100 on a dark ground, as a head looks to the intro check.
+    /// </summary>
+    public static Bitmap Krouzek()
+    {
+        Bitmap obraz = Plocha(30);
+        using (Graphics g = Graphics.FromImage(obraz))
+        using (Pen pero = new Pen(Color.FromArgb(220, 220, 220), 8))
+            g.DrawEllipse(pero, 60, 20, 200, 200);
+        return obraz;
+    }
+
+    public static Bitmap Plocha(int seda)
+    {
+        Bitmap obraz = new Bitmap(320, 240, PixelFormat.Format24bppRgb);
+        using (Graphics g = Graphics.FromImage(obraz))
+            g.Clear(Color.FromArgb(seda, seda, seda));
+        return obraz;
+    }
+
+    public static void Cekej(int ms)
+    {
+        Stopwatch hodiny = Stopwatch.StartNew();
+        while (hodiny.ElapsedMilliseconds < ms)
+        {
+            Application.DoEvents();
+            Thread.Sleep(10);
+        }
+    }
+
+    public static bool CekejNa(Func<bool> podminka, int ms = 10000)
+    {
+        Stopwatch hodiny = Stopwatch.StartNew();
+        while (!podminka())
+        {
+            if (hodiny.ElapsedMilliseconds > ms)
+                return false;
+            Application.DoEvents();
+            Thread.Sleep(10);
+        }
+        return true;
+    }
+
+    /// <summary>
+    /// Writes nastaveni.txt: the given lines are "True", the other choices "False".
+    /// </summary>
+    public static void Nastav(string email, params int[] volby)
+    {
+        string[] radky = Enumerable.Range(0, 14).Select(i => volby.Contains(i).ToString()).ToArray();
+        radky[10] = email;
+        radky[11] = "heslo";
+        File.WriteAllLines(Nastaveni, radky);
+    }
+
+    public static T Pole<T>(object objekt, string jmeno)
+    {
+        return (T)objekt.GetType().GetField(jmeno, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(objekt);
+    }
+
+    public static void Klikni(object objekt, string tlacitko)
+    {
+        Pole<Button>(objekt, tlacitko).PerformClick();
+        Application.DoEvents();
+    }
+
+    /// <summary>
+    /// A key pressed in Form1, as ProcessCmdKey gets it from the message loop.
+    /// </summary>
+    public static void Klavesa(Form1 okno, Keys klavesa, int kolikrat = 1)
+    {
+        MethodInfo zpracuj = typeof(Form1).GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic);
+        for (int i = 0; i < kolikrat; i++)
+            zpracuj.Invoke(okno, new object[] { new Message(), klavesa });
+        Application.DoEvents();
+    }
+
+    public static T Okno<T>() where T : Form
+    {
+        return Application.OpenForms.OfType<T>().LastOrDefault();
+    }
+
+    /// <summary>
+    /// init lists the cameras and its Start opens Form1, which waits for the first frame.
+    /// </summary>
+    public static Form1 Spust()
+    {
+        init start = new init();
+        start.Show();
+        Application.DoEvents();
+        Klikni(start, "Start");
+        Form1 okno = Okno<Form1>();
+        Cekej(300);
+        return okno;
+    }
+
+    /// <summary>
+    /// "Pokračuj", "Kalibrovat", then each of the six positions stored from what the camera sees
+    /// (Vlevo, Vpravo, Potvrdit, Normal, Nahoru, Dolu).
+    /// </summary>
+    public static void Kalibruj(Form1 okno, params Bitmap[] polohy)
+    {
+        okno.button1.PerformClick();
+        okno.kalibrovat.PerformClick();
+        Button[] tlacitka = { okno.btnvlevo, okno.btnvpravo, okno.btnpotvrdit, okno.btnnormal, okno.btnnahoru, okno.btndolu };
+        for (int i = 0; i < tlacitka.Length; i++)
+        {
+            if (polohy.Length > 0)
+            {
+                Ukaz(polohy[i]);
+                Cekej(400);
+            }
+            tlacitka[i].PerformClick();
+        }
+    }
+
+    /// <summary>
+    /// The whole start up to the keyboard chosen in nastaveni.txt. All six positions are stored
+    /// from the same picture, so no head gesture wins and only the test moves the highlight.
+    /// </summary>
+    public static Form1 SpustKlavesnici(string email, params int[] volby)
+    {
+        Nastav(email, volby);
+        Ukaz(Krouzek());
+        Form1 okno = Spust();
+        Kalibruj(okno);
+        okno.GO.PerformClick();
+        Application.DoEvents();
+        return okno;
+    }
+
+    /// <summary>
+    /// Moves the highlight with the arrow keys until it stands at the cell, then presses Enter.
+    /// </summary>
+    public static void Potvrd(Form1 okno, int radek, int sloupec)
+    {
+        Klavesa(okno, Keys.Up, okno.radek - radek);
+        Klavesa(okno, Keys.Down, radek - okno.radek);
+        Klavesa(okno, Keys.Left, okno.sloupec - sloupec);
+        Klavesa(okno, Keys.Right, sloupec - okno.sloupec);
+        Klavesa(okno, Keys.Return);
+    }
+
+    /// <summary>
+    /// Closes the windows, then waits for the gesture workers that timer1 started: they queue on
+    /// one semaphore and outlive the window, and would slow the next test down.
+    /// </summary>
+    public static void Zavri(Form1 okno)
+    {
+        if (okno != null && !okno.IsDisposed)
+            okno.Close();
+        foreach (Form zbyly in Application.OpenForms.Cast<Form>().ToList())
+            zbyly.Close();
+        Application.DoEvents();
+        string[] pracovnici = { "normal", "left", "right", "up", "down", "check" };
+        CekejNa(() => !Directory.GetDirectories("/proc/self/task").Any(d => pracovnici.Contains(JmenoVlakna(d))), 120000);
+    }
+
+    private static string JmenoVlakna(string slozka)
+    {
+        try
+        {
+            return File.ReadAllText(Path.Combine(slozka, "comm")).Trim();
+        }
+        catch (IOException)
+        {
+            return "";
+        }
+    }
+}
