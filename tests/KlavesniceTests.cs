@@ -79,7 +79,7 @@ public class KlavesniceTests
 
     /// <summary>
     /// Nastavení shows the file, and what it saves (dětská, automatic scanning, dole) is what
-    /// START loads.
+    /// START loads, lit column by column.
     /// </summary>
     [Fact]
     public void ChoiceSavedInNastaveniIsWhatStartLoads()
@@ -113,7 +113,16 @@ public class KlavesniceTests
             int sloupec = okno.sloupec;
             Assert.All(Enumerable.Range(0, 5), i => Assert.Equal(Color.Yellow, okno._arr[i, sloupec].BackColor));
             Assert.Equal(Color.White, okno._arr[0, sloupec + 1].BackColor);
-            Assert.True(Beh.CekejNa(() => okno.sloupec == sloupec + 1));
+
+            // Dětská's "Chch" key is named "ch": the scan reaches it and Enter types c and h.
+            Assert.True(Beh.CekejNa(() => okno.sloupec == 1, 30000));
+            Beh.Klavesa(okno, Keys.Return);
+            Assert.True(Beh.CekejNa(() => okno.radek == 1));
+            Beh.Klavesa(okno, Keys.Return);
+            Assert.Equal("Chch", okno._arr[1, 1].Text);
+            Beh.Klavesa(okno, Keys.Return);
+            Assert.Equal("", okno.vzor.Text);
+            Assert.Equal(new[] { 0, 0 }, new[] { okno.radek, okno.sloupec });
         }
         finally
         {
