@@ -2549,6 +2549,7 @@ namespace usporadaniKlavesnice
             {
                 Bitmap snimek = (Bitmap)pictureBox1.Image.Clone();
                 Bitmap filtrovany = filter.Apply(snimek);
+                snimek.Dispose();
                 circleTransform.ProcessImage(filtrovany);
                 pocet = circleTransform.CirclesCount;
                 hough.pictureBox1.Image = filtrovany;
