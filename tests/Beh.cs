@@ -5,6 +5,7 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using usporadaniKlavesnice;
@@ -113,6 +114,74 @@ static class Beh
         for (int i = 0; i < kolikrat; i++)
             zpracuj.Invoke(okno, new object[] { new Message(), klavesa });
         Application.DoEvents();
+    }
+
+    /// <summary>
+    /// What the screen shows over the control's client area, once the pending painting is done.
+    /// </summary>
+    public static Bitmap NaObrazovce(Control prvek)
+    {
+        Cekej(200);
+        Bitmap obraz = new Bitmap(prvek.ClientSize.Width, prvek.ClientSize.Height);
+        using (Graphics g = Graphics.FromImage(obraz))
+            g.CopyFromScreen(prvek.PointToScreen(Point.Empty), Point.Empty, obraz.Size);
+        return obraz;
+    }
+
+    /// <summary>
+    /// Dark letters on a light ground: the screen shows the control's text.
+    /// </summary>
+    public static bool UkazujeText(Control prvek)
+    {
+        Bitmap obraz = NaObrazovce(prvek);
+        int[] jasy = Enumerable.Range(0, obraz.Width * obraz.Height)
+            .Select(i => (int)(obraz.GetPixel(i % obraz.Width, i / obraz.Width).GetBrightness() * 255)).ToArray();
+        return jasy.Min() < 100 && jasy.Max() > 180;
+    }
+
+    [DllImport("user32.dll")]
+    private static extern void mouse_event(int dwFlags, int dx, int dy, int dwData, int dwExtraInfo);
+
+    /// <summary>
+    /// A left click on the screen in the middle of the control, as the user makes it.
+    /// </summary>
+    public static void KlikniMysi(Control prvek)
+    {
+        Cursor.Position = prvek.PointToScreen(new Point(prvek.Width / 2, prvek.Height / 2));
+        mouse_event(0x0002 | 0x0004, 0, 0, 0, 0);
+        Cekej(300);
+    }
+
+    [DllImport("libX11.so.6")]
+    private static extern IntPtr XOpenDisplay(IntPtr jmeno);
+    [DllImport("libX11.so.6")]
+    private static extern uint XKeysymToKeycode(IntPtr displej, IntPtr keysym);
+    [DllImport("libX11.so.6")]
+    private static extern int XCloseDisplay(IntPtr displej);
+    [DllImport("libXtst.so.6")]
+    private static extern int XTestFakeKeyEvent(IntPtr displej, uint kod, bool stisk, IntPtr zpozdeni);
+
+    /// <summary>
+    /// A key (an X keysym) pressed and released on the X keyboard with the pointer over the
+    /// control: with no window manager the window under the pointer gets it, as from the user.
+    /// </summary>
+    public static void StiskniKlavesu(Control prvek, int keysym)
+    {
+        Cursor.Position = prvek.PointToScreen(new Point(5, 5));
+        Cekej(100);
+        IntPtr displej = XOpenDisplay(IntPtr.Zero);
+        uint kod = XKeysymToKeycode(displej, (IntPtr)keysym);
+        XTestFakeKeyEvent(displej, kod, true, IntPtr.Zero);
+        XTestFakeKeyEvent(displej, kod, false, IntPtr.Zero);
+        XCloseDisplay(displej);
+        // Under Mono only Application.Run hands keys to ProcessCmdKey; DoEvents does not.
+        ApplicationContext smycka = new ApplicationContext();
+        using (System.Windows.Forms.Timer konec = new System.Windows.Forms.Timer { Interval = 300 })
+        {
+            konec.Tick += (o, e) => smycka.ExitThread();
+            konec.Start();
+            Application.Run(smycka);
+        }
     }
 
     public static T Okno<T>() where T : Form

@@ -21,6 +21,15 @@ public class IntroTests
             Assert.Equal(0, filtrovany.GetPixel(160, 120).R);
             Assert.Equal(hlava, okno.pocet > 0);
             Assert.Equal(!hlava, okno.label6.Visible);
+
+            // The screen shows the filtered picture in the Hough child, and the warning and
+            // "Pokračuj" inside the window.
+            Bitmap obrazovka = Beh.NaObrazovce(hough.pictureBox1);
+            Assert.Equal(filtrovany.GetPixel(160, 20).ToArgb(), obrazovka.GetPixel(160, 20).ToArgb());
+            Assert.Equal(Color.Black.ToArgb(), obrazovka.GetPixel(160, 120).ToArgb());
+            Assert.True(okno.ClientRectangle.Contains(okno.button1.Bounds));
+            Assert.True(okno.ClientRectangle.Contains(okno.label6.Bounds));
+            Assert.Equal(!hlava, Beh.UkazujeText(okno.label6));
         }
         finally
         {
@@ -35,7 +44,7 @@ public class IntroTests
         Form1 okno = Beh.Spust();
         try
         {
-            okno.button1.PerformClick();
+            Beh.KlikniMysi(okno.button1);
             EMCCS.kalibruj kalibruj = Beh.Pole<EMCCS.kalibruj>(okno, "fu");
             Assert.True(kalibruj.Visible);
             Assert.True(Beh.Pole<Hough>(okno, "hough").IsDisposed);

@@ -43,6 +43,7 @@ public class KlavesniceTests
             Beh.Potvrd(okno, radek, sloupec);
             Assert.Equal(pismeno, okno.vzor.Text);
             Assert.Equal(pismeno, okno.label1.Text);
+            Assert.True(Beh.UkazujeText(okno.label1));
         }
         finally
         {

@@ -47,6 +47,28 @@ public class OvladaniTests
     }
 
     /// <summary>
+    /// An arrow key pressed on the X keyboard reaches Form1, and the screen shows the cell it
+    /// moved to yellow and the cell it left white.
+    /// </summary>
+    [Fact]
+    public void ArrowKeyMovesTheYellowCellOnScreen()
+    {
+        Form1 okno = Beh.SpustKlavesnici("", 0, 3, 4, 8, 12);
+        try
+        {
+            Label opustena = okno._arr[okno.radek, okno.sloupec];
+            Beh.StiskniKlavesu(okno.label2, 0xff51); // XK_Left
+            Assert.Equal(new[] { 2, 8 }, new[] { okno.radek, okno.sloupec });
+            Assert.Equal(Color.Yellow.ToArgb(), Beh.NaObrazovce(okno._arr[2, 8]).GetPixel(3, 3).ToArgb());
+            Assert.Equal(Color.White.ToArgb(), Beh.NaObrazovce(opustena).GetPixel(3, 3).ToArgb());
+        }
+        finally
+        {
+            Beh.Zavri(okno);
+        }
+    }
+
+    /// <summary>
     /// timer2 lights the columns in turn and wraps; Enter freezes the column and timer3 lights
     /// its rows; Enter freezes the row; Enter types the key and the scan starts again.
     /// </summary>

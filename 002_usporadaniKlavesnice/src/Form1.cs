@@ -246,7 +246,13 @@ namespace usporadaniKlavesnice
                 // returns.
                 Bitmap bitmap = (Bitmap)eventArgs.Frame.Clone();
                 Convert2GrayScaleFast(bitmap);
-                pictureBox1.Image = bitmap;
+                // waitForForm holds the UI thread until the first frame is set, so only that one is
+                // set here; the others are shown on the UI thread, and dropped once it is gone.
+                if (pictureBox1.Image == null)
+                    pictureBox1.Image = bitmap;
+                else
+                    try { BeginInvoke(new MethodInvoker(delegate { pictureBox1.Image = bitmap; })); }
+                    catch (InvalidOperationException) { }
             }
 
             #region v okně
@@ -546,8 +552,8 @@ namespace usporadaniKlavesnice
                                     timer2.Enabled = true;
                                     timer3.Enabled = false;
                                 }
-                                Normal.Show();
                                 Normal.MdiParent = this;
+                                Normal.Show();
                                 Normal.FormBorderStyle = FormBorderStyle.None;
                                 this.ClientSize = new System.Drawing.Size(1412, 299);
                                 this.MinimumSize = new Size(Screen.PrimaryScreen.Bounds.Width, 390);
@@ -588,8 +594,8 @@ namespace usporadaniKlavesnice
                                     // Once set, this flag sends every confirm to the speech and
                                     // history path instead of the normal key actions.
                                     piktogramovaIsIssed=true;
-                                    this.piktogramova.Show();
                                     this.piktogramova.MdiParent = this;
+                                    this.piktogramova.Show();
                                     this.piktogramova.FormBorderStyle = FormBorderStyle.None;
                                     this.piktogramova.Size = new Size(718, 675);
                                     // The pictogram layout pins the window to the full screen
@@ -628,8 +634,8 @@ namespace usporadaniKlavesnice
                                             timer2.Enabled = true;
                                             timer3.Enabled = false;
                                         }
-                                        this.frekvencni.Show();
                                         this.frekvencni.MdiParent = this;
+                                        this.frekvencni.Show();
                                         this.frekvencni.FormBorderStyle = FormBorderStyle.None;
                                         
                                         this.ClientSize = new System.Drawing.Size(1412, 299);
@@ -662,8 +668,8 @@ namespace usporadaniKlavesnice
                                                     timer2.Enabled = true;
                                                     timer3.Enabled = false;
                                                 }
-                                                frekvencniBez.Show();
                                                 frekvencniBez.MdiParent = this;
+                                                frekvencniBez.Show();
                                                 frekvencniBez.FormBorderStyle = FormBorderStyle.None;
                                                 this.ClientSize = new System.Drawing.Size(1412, 299);
                                                 frekvencniBez.Size = new Size(577, 320);
@@ -696,8 +702,8 @@ namespace usporadaniKlavesnice
                                         timer2.Enabled = true;
                                         timer3.Enabled = false;
                                     }
-                                    this.detska.Show();
                                     this.detska.MdiParent = this;
+                                    this.detska.Show();
                                     this.detska.FormBorderStyle = FormBorderStyle.None;
                                     this.ClientSize = new System.Drawing.Size(1412, 299);
                                     this.detska.Size = new Size(703, 300);
@@ -725,8 +731,8 @@ namespace usporadaniKlavesnice
             
             private void nactiMouse()
             {
-                mouse.Show();
                 mouse.MdiParent = this;
+                mouse.Show();
                 mouse.Size = new Size(140, 190);
                 // The child panels are stacked in the top-right corner, 10 px from the edge. Mouse
                 // is at y = 0, kontaktni at 190 and programy at 260.
@@ -734,8 +740,8 @@ namespace usporadaniKlavesnice
             }
             private void nactiProgramy()
             {
-                programy.Show();
                 programy.MdiParent = this;
+                programy.Show();
                 programy.WindowState = FormWindowState.Normal;
                 programy.Size = new Size(145, 120);
                 programy.Location = new Point((Screen.PrimaryScreen.Bounds.Width) - programy.Width - 10, 260);
@@ -743,8 +749,8 @@ namespace usporadaniKlavesnice
             }
             private void nactiKontaktni()
             {
-                kontaktni.Show();
                 kontaktni.MdiParent = this;
+                kontaktni.Show();
                 kontaktni.Size = new Size(140, 120);
                 kontaktni.Location = new Point((Screen.PrimaryScreen.Bounds.Width) - kontaktni.Width - 10, 190);
             }
@@ -769,14 +775,19 @@ namespace usporadaniKlavesnice
                 init inf = new init();
                 inf.initwebka.Visible = true;
                 this.IsMdiContainer = true;
+                // Mono hides an empty label's window and then leaves it out when it stacks the
+                // controls, so the MDI client would cover the controls after vzor and label1.
+                vzor.MinimumSize = label1.MinimumSize = new Size(1, 0);
                 SetBackGroundColorOfMDIForm();
                 
-                hough.Show();
                 hough.MdiParent = this;
+                hough.Show();
                 
                 hough.Location = new Point(325, 0);
                 hough.FormBorderStyle = FormBorderStyle.None;
                 this.WindowState = FormWindowState.Maximized;
+                // Mono does not maximize this window; it covers the screen as on Windows.
+                this.Bounds = Screen.PrimaryScreen.Bounds;
                 pictureBox3.Location = new Point(Screen.PrimaryScreen.Bounds.Width/2 - pictureBox3.Width/2,Screen.PrimaryScreen.Bounds.Height/2 - pictureBox3.Height/2);
                 label5.Location = new Point(Screen.PrimaryScreen.Bounds.Width / 2 - label5.Width / 2, Screen.PrimaryScreen.Bounds.Height / 2 - label5.Height / 2);
                 button1.Location = new Point(Screen.PrimaryScreen.Bounds.Width / 2 - button1.Width / 2, Screen.PrimaryScreen.Bounds.Height / 2 + pictureBox3.Height);
@@ -906,8 +917,8 @@ namespace usporadaniKlavesnice
                 this.detska.Hide();
                 this.frekvencni.Hide();
                 this.piktogramova.Hide();
-                Normal.Show();
                 Normal.MdiParent = this;
+                Normal.Show();
                 Normal.Location = new Point(325, 0);
                 Normal.Size = new Size(820, 282);
                 Normal.FormBorderStyle = FormBorderStyle.None;
@@ -923,8 +934,8 @@ namespace usporadaniKlavesnice
                 this.detska.Hide();
                 Normal.Hide();
                 this.piktogramova.Hide();
-                this.frekvencni.Show();
                 this.frekvencni.MdiParent = this;
+                this.frekvencni.Show();
                 this.frekvencni.Location = new Point(325, 0);
                 this.frekvencni.Size = new Size(800, 282);
                 this.frekvencni.FormBorderStyle = FormBorderStyle.None;
@@ -940,8 +951,8 @@ namespace usporadaniKlavesnice
                 this.detska.Hide();
                 this.frekvencni.Hide();
                 Normal.Hide();
-                this.piktogramova.Show();
                 this.piktogramova.MdiParent = this;
+                this.piktogramova.Show();
                 this.piktogramova.Location = new Point(325, 0);
                 this.piktogramova.Size = new Size(800, 800);
                 this.piktogramova.FormBorderStyle = FormBorderStyle.None;
@@ -962,8 +973,8 @@ namespace usporadaniKlavesnice
                 this.frekvencni.Hide();
                 Normal.Hide();
                 this.piktogramova.Hide();
-                this.detska.Show();
                 this.detska.MdiParent = this;
+                this.detska.Show();
                 this.detska.Location = new Point(325, 0);
                 this.detska.Size = new Size(800, 282);
                 this.detska.FormBorderStyle = FormBorderStyle.None;
@@ -2563,8 +2574,8 @@ namespace usporadaniKlavesnice
             private void button1_Click(object sender, EventArgs e)
             {
                 hough.Close();
-                fu.Show();
                 fu.MdiParent = this;
+                fu.Show();
                 fu.Location=new Point(325,0);
                 fu.Size = new Size(432, 308);
                 fu.FormBorderStyle = FormBorderStyle.None;
