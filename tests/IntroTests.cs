@@ -16,7 +16,7 @@ public class IntroTests
             Hough hough = Beh.Pole<Hough>(okno, "hough");
             Assert.True(hough.Visible);
             Assert.True(Beh.CekejNa(() => hough.pictureBox1.Image != null));
-            Bitmap filtrovany = (Bitmap)hough.pictureBox1.Image;
+            Bitmap filtrovany = (Bitmap)hough.pictureBox1.Image.Clone();
             Assert.Equal(hlava ? 255 : 0, filtrovany.GetPixel(160, 20).R);
             Assert.Equal(0, filtrovany.GetPixel(160, 120).R);
             Assert.Equal(hlava, okno.pocet > 0);
@@ -30,6 +30,11 @@ public class IntroTests
             Assert.True(okno.ClientRectangle.Contains(okno.button1.Bounds));
             Assert.True(okno.ClientRectangle.Contains(okno.label6.Bounds));
             Assert.Equal(!hlava, Beh.UkazujeText(okno.label6));
+
+            // Each check releases the picture it replaces.
+            Image predtim = hough.pictureBox1.Image;
+            Assert.True(Beh.CekejNa(() => hough.pictureBox1.Image != predtim));
+            Assert.Throws<System.ArgumentException>(() => predtim.Width);
         }
         finally
         {

@@ -37,7 +37,29 @@ public class PanelyTests
             Assert.Contains("To: pecovatel@example.cz\n", zprava);
             Assert.Contains("Subject: EMCCS-pití\n", zprava);
             Assert.EndsWith("\n\nProsím o pití.", zprava);
+            Assert.Equal("Check", Beh.Pole<StatusBar>(okno, "stavovyRadek").Text);
             ZpetNaKlavesnici(okno, 1, 2);
+        }
+        finally
+        {
+            Beh.Zavri(okno);
+        }
+    }
+
+    /// <summary>
+    /// With no address set the help request cannot go out: the status bar says so.
+    /// </summary>
+    [Fact]
+    public void KontaktniShowsAMailThatWasNotSent()
+    {
+        Form1 okno = Beh.SpustKlavesnici("", 0, 3, 4, 8, 12);
+        try
+        {
+            Beh.Potvrd(okno, 0, 19);
+            Beh.Potvrd(okno, 1, 1);
+            StatusBar stav = Beh.Pole<StatusBar>(okno, "stavovyRadek");
+            Assert.Equal("E-mail EMCCS-pomoc nebyl odeslán.", stav.Text);
+            Assert.True(Beh.UkazujeText(stav));
         }
         finally
         {

@@ -26,6 +26,11 @@ public class StartTests
             Assert.True(pixel.R > 150);
             Assert.Equal(pixel.R, pixel.G);
             Assert.Equal(pixel.R, pixel.B);
+
+            // Each new frame releases the one it replaces.
+            Image prvni = okno.pictureBox1.Image;
+            Assert.True(Beh.CekejNa(() => okno.pictureBox1.Image != prvni));
+            Assert.Throws<ArgumentException>(() => prvni.Width);
         }
         finally
         {
@@ -51,6 +56,36 @@ public class StartTests
         {
             Environment.SetEnvironmentVariable("EMCCS_KAMERY", Beh.Kamery);
             start.Close();
+        }
+    }
+
+    /// <summary>
+    /// A camera that delivers no frame holds the start at most 5 s: Form1 opens without a
+    /// picture and with the warning. (The frame written after 20 s ends a wait without end.)
+    /// </summary>
+    [Fact]
+    public void CameraWithoutAFrameStillOpensForm1WithTheWarning()
+    {
+        string kamera = Path.Combine(Beh.Kamery + "-bez-snimku", "kamera");
+        Directory.CreateDirectory(kamera);
+        foreach (string stary in Directory.GetFiles(kamera))
+            File.Delete(stary);
+        Environment.SetEnvironmentVariable("EMCCS_KAMERY", Path.GetDirectoryName(kamera));
+        Form1 okno = null;
+        using (new System.Threading.Timer(o => Beh.Krouzek().Save(Path.Combine(kamera, "snimek.png")), null, 20000, -1))
+        try
+        {
+            System.Diagnostics.Stopwatch hodiny = System.Diagnostics.Stopwatch.StartNew();
+            okno = Beh.Spust();
+            Assert.InRange(hodiny.ElapsedMilliseconds, 0, 10000);
+            Assert.True(okno.Visible);
+            Assert.Null(okno.pictureBox1.Image);
+            Assert.True(Beh.UkazujeText(okno.label6));
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("EMCCS_KAMERY", Beh.Kamery);
+            Beh.Zavri(okno);
         }
     }
 

@@ -122,8 +122,7 @@ namespace EMCCS
                     _arr[i, j].Name = system[k];
                     _arr[i, j].TextAlign = ContentAlignment.MiddleCenter;
                     _arr[i, j].BorderStyle = BorderStyle.FixedSingle;
-                    _arr[i, j].Font = new Font("Microsoft Sans Serif", 11);
-                    _arr[i, j].Font = new Font(_arr[i, j].Font, FontStyle.Bold);
+                    _arr[i, j].Font = new Font("Microsoft Sans Serif", 11, FontStyle.Bold);
 
                     // The question mark icon is stored under "otaznik.gif", so "?" is mapped to
                     // that name.

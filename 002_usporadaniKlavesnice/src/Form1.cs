@@ -39,6 +39,8 @@ namespace usporadaniKlavesnice
         private bool piktogramovaIsIssed=false;
         public Bitmap temp;
         public Bitmap copytmp;
+        // The six worker threads of the last gesture tick.
+        private System.Threading.Thread[] vlakna = new System.Threading.Thread[0];
         public int Value;
         private float left_vysledek=0;
         private float right_vysledek=0;
@@ -246,12 +248,23 @@ namespace usporadaniKlavesnice
                 // returns.
                 Bitmap bitmap = (Bitmap)eventArgs.Frame.Clone();
                 Convert2GrayScaleFast(bitmap);
-                // waitForForm holds the UI thread until the first frame is set, so only that one is
-                // set here; the others are shown on the UI thread, and dropped once it is gone.
+                // waitForForm holds the UI thread (up to 5 s) until the first frame is set, so only
+                // that one is set here; the others are shown on the UI thread, and dropped once it
+                // is gone. The frame they replace is released under the lock that a worker holds
+                // while it copies the frame.
                 if (pictureBox1.Image == null)
                     pictureBox1.Image = bitmap;
                 else
-                    try { BeginInvoke(new MethodInvoker(delegate { pictureBox1.Image = bitmap; })); }
+                    try
+                    {
+                        BeginInvoke(new MethodInvoker(delegate
+                        {
+                            Image stary = pictureBox1.Image;
+                            pictureBox1.Image = bitmap;
+                            lock (pictureBox1)
+                                stary.Dispose();
+                        }));
+                    }
                     catch (InvalidOperationException) { }
             }
 
@@ -810,20 +823,15 @@ namespace usporadaniKlavesnice
                 waitForForm();
             }
             /// <summary>
-            /// The UI thread sleeps in 100 ms steps until the camera delivers its first frame. The
-            /// Hough timer starts only then, because it needs pictureBox1.Image.
+            /// The UI thread sleeps in 100 ms steps until the camera delivers its first frame, at
+            /// most 5 s, and not at all without a camera. The Hough timer then starts; it skips
+            /// its ticks while there is no frame, and the warning stays.
             /// </summary>
             private void waitForForm()
             {
-                System.Threading.Thread.Sleep(100);
-                if (pictureBox1.Image == null)
-                {
-                    waitForForm();
-                }
-                else
-                {
-                    hough_timer.Enabled = true;
-                }
+                for (int krok = 0; DeviceExist && krok < 50 && pictureBox1.Image == null; krok++)
+                    System.Threading.Thread.Sleep(100);
+                hough_timer.Enabled = true;
             }
 
             #region stisk klavesy
@@ -1981,9 +1989,14 @@ namespace usporadaniKlavesnice
                 Console.WriteLine("ja jsem " + System.Threading.Thread.CurrentThread.Name + " vlakno");
                 try
                 {
-                    // This copies the frame shown last. If no frame is present yet, the clone
-                    // fails and temp keeps its previous bitmap.
-                    temp = (Bitmap)pictureBox1.Image.Clone();
+                    // This copies the frame shown last, which the UI thread releases only under
+                    // the same lock. If no frame is present yet, the clone fails and temp keeps
+                    // its previous bitmap; else that one is released.
+                    Bitmap predchozi = temp;
+                    lock (pictureBox1)
+                        temp = (Bitmap)pictureBox1.Image.Clone();
+                    if (predchozi != null)
+                        predchozi.Dispose();
                 }
                 catch { }
                 int tmpgray = 0;
@@ -2099,8 +2112,11 @@ namespace usporadaniKlavesnice
             }
             private void timer1_Tick(object sender, EventArgs e)
             {
-                // The timer stops for the length of the tick so that ticks cannot overlap.
+                // The timer stops for the length of the tick so that ticks cannot overlap, and
+                // the threads of the last tick end before new ones start.
                 timer1.Stop();
+                foreach (System.Threading.Thread vlakno in vlakna)
+                    vlakno.Join();
                     // Six worker threads start, one per calibrated position. All of them queue on
                     // the same semaphore.
                     System.Threading.Thread MyThread = new System.Threading.Thread(new System.Threading.ThreadStart(ThreadProc));
@@ -2127,9 +2143,11 @@ namespace usporadaniKlavesnice
                     MyThread6.Name = "check";
                     MyThread6.Start();
 
-                    // The scores are read right after the threads start, so they hold values from
-                    // earlier ticks. A tie for the top score matches no branch, and no move
-                    // happens.
+                    vlakna = new[] { MyThread, MyThread2, MyThread3, MyThread4, MyThread5, MyThread6 };
+
+                    // The scores are read right after the threads start, so they hold the values
+                    // of the last tick, whose threads have all ended. A tie for the top score
+                    // matches no branch, and no move happens.
                     if (left_vysledek > right_vysledek && left_vysledek > up_vysledek && left_vysledek > down_vysledek && left_vysledek > normal_vysledek && left_vysledek > check_vysledek)
                     {
                         if(automat==false)
@@ -2175,7 +2193,7 @@ namespace usporadaniKlavesnice
                                         label7.Text = "normal";
                                     }
                                     else
-                                        if (check_vysledek > right_vysledek && check_vysledek > up_vysledek && check_vysledek > down_vysledek && check_vysledek > left_vysledek && check_vysledek > left_vysledek)
+                                        if (check_vysledek > right_vysledek && check_vysledek > up_vysledek && check_vysledek > down_vysledek && check_vysledek > left_vysledek && check_vysledek > normal_vysledek)
                                         {
                                             if (automat == false)
                                                 this.Pohyb("p_check");
@@ -2329,8 +2347,8 @@ namespace usporadaniKlavesnice
                 string fromMail = Email;
                 string subject = "EMCCS-" + predmet ;
                 
-                // Any failure, such as no network or bad credentials, is swallowed, so the user
-                // gets no feedback.
+                // Any failure, such as no network, bad credentials or no address set, shows in the
+                // status bar.
                 try
                 {
                     // email message
@@ -2351,6 +2369,8 @@ namespace usporadaniKlavesnice
                 }
                 catch
                 {
+                    stavovyRadek.Parent = this;
+                    stavovyRadek.Text = "E-mail " + subject + " nebyl odeslán.";
                 }
             }
             private void AktivujProgram(string akce)
@@ -2553,17 +2573,22 @@ namespace usporadaniKlavesnice
 
             /// <summary>
             /// The intro head check: the current frame goes through the grayscale and threshold
-            /// filter, the Hough child shows the result, and the warning stays while no head
-            /// circle is found.
+            /// filter, the Hough child shows the result and releases the one before, and the
+            /// warning stays while no head circle is found.
             /// </summary>
             private void hough_timer_Tick(object sender, EventArgs e)
             {
+                if (pictureBox1.Image == null)
+                    return;
                 Bitmap snimek = (Bitmap)pictureBox1.Image.Clone();
                 Bitmap filtrovany = filter.Apply(snimek);
                 snimek.Dispose();
                 circleTransform.ProcessImage(filtrovany);
                 pocet = circleTransform.CirclesCount;
+                Image stary = hough.pictureBox1.Image;
                 hough.pictureBox1.Image = filtrovany;
+                if (stary != null)
+                    stary.Dispose();
                 label6.Visible = pocet == 0;
             }
 
