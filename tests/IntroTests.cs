@@ -50,7 +50,7 @@ public class IntroTests
         try
         {
             Beh.KlikniMysi(okno.button1);
-            EMCCS.kalibruj kalibruj = Beh.Pole<EMCCS.kalibruj>(okno, "fu");
+            EMCCS.kalibruj kalibruj = Beh.Pole<EMCCS.kalibruj>(okno, "kalibruj");
             Assert.True(kalibruj.Visible);
             Assert.True(Beh.Pole<Hough>(okno, "hough").IsDisposed);
             Assert.True(okno.kalibrovat.Visible);

@@ -24,7 +24,7 @@ namespace usporadaniKlavesnice
         /// This single-slot semaphore serializes the ThreadProc workers that share the frame and
         /// histogram fields.
         /// </summary>
-        Semaphore s = new Semaphore(1, 1); 
+        Semaphore semafor = new Semaphore(1, 1); 
         public int g;
         public bool btnvpravotrue = false;
         public bool btnvlevotrue = false;
@@ -36,7 +36,7 @@ namespace usporadaniKlavesnice
         public bool doprava_mouse=false;
         public bool nahoru_mouse=false;
         public bool dolu_mouse=false;
-        private bool piktogramovaIsIssed=false;
+        private bool piktogramovaIsUsed=false;
         public Bitmap temp;
         public Bitmap copytmp;
         // The six worker threads of the last gesture tick.
@@ -78,7 +78,7 @@ namespace usporadaniKlavesnice
         public bool automat = false;
         public bool rozliseni;
         string klavesnice;
-        EMCCS.kalibruj fu = new EMCCS.kalibruj();
+        EMCCS.kalibruj kalibruj = new EMCCS.kalibruj();
         Hough hough = new Hough();
         Kontaktni kontaktni = new Kontaktni();
         Programy programy = new Programy();
@@ -606,7 +606,7 @@ namespace usporadaniKlavesnice
                                     }
                                     // Once set, this flag sends every confirm to the speech and
                                     // history path instead of the normal key actions.
-                                    piktogramovaIsIssed=true;
+                                    piktogramovaIsUsed=true;
                                     this.piktogramova.MdiParent = this;
                                     this.piktogramova.Show();
                                     this.piktogramova.FormBorderStyle = FormBorderStyle.None;
@@ -1102,7 +1102,7 @@ namespace usporadaniKlavesnice
                 {
                     stavovyRadek.Parent = this;
                     stavovyRadek.Text = "Check";
-                    if (piktogramovaIsIssed)
+                    if (piktogramovaIsUsed)
                     {
                         // The entry is prefixed with H:M:S without zero padding. Sort then Reverse
                         // order the list by that string, not by true time.
@@ -1527,7 +1527,7 @@ namespace usporadaniKlavesnice
                     stavovyRadek.Text = "Check";
                     // This confirm path matches the one in automatPohyb, but it does not end with
                     // inicializace, so the cursor stays where it is.
-                    if (piktogramovaIsIssed)
+                    if (piktogramovaIsUsed)
                     {
                         DateTime thisDay = DateTime.Now;
                         string CAS = thisDay.Hour + ":" + thisDay.Minute + ":" + thisDay.Second;
@@ -1900,7 +1900,7 @@ namespace usporadaniKlavesnice
                 // The frame on screen is stored as the reference for this position. ThreadProc
                 // compares live frames with it pixel by pixel.
                 leftt = (Bitmap)pictureBox1.Image.Clone();
-                fu.pictureBox1.Image = leftt;
+                kalibruj.pictureBox1.Image = leftt;
                 vyplneni(left,leftt);
                 btnvlevotrue = true;
                 Start();
@@ -1914,7 +1914,7 @@ namespace usporadaniKlavesnice
                     right[j] = 0;
                 }
                 rightt= (Bitmap)pictureBox1.Image.Clone();
-                fu.pictureBox1.Image = rightt;
+                kalibruj.pictureBox1.Image = rightt;
                 vyplneni(right,rightt);
                
                 btnvpravotrue = true;
@@ -1928,7 +1928,7 @@ namespace usporadaniKlavesnice
                     check[j] = 0;
                 }
                 checkt =(Bitmap) pictureBox1.Image.Clone();
-                fu.pictureBox1.Image = checkt;
+                kalibruj.pictureBox1.Image = checkt;
                 vyplneni(check,checkt);
                 btnpotvrdittrue = true;
                 Start();
@@ -1941,7 +1941,7 @@ namespace usporadaniKlavesnice
                     normal[j] = 0;
                 }
                 normalt = (Bitmap)pictureBox1.Image.Clone();
-                fu.pictureBox1.Image = normalt;
+                kalibruj.pictureBox1.Image = normalt;
                 vyplneni(normal,normalt);
                 btnnormaltrue = true;
                 Start();
@@ -1953,7 +1953,7 @@ namespace usporadaniKlavesnice
                 {
                     up[j] = 0;
                 }
-                upt = (Bitmap)pictureBox1.Image.Clone(); fu.pictureBox1.Image = upt;
+                upt = (Bitmap)pictureBox1.Image.Clone(); kalibruj.pictureBox1.Image = upt;
                 vyplneni(up,upt);
                 btnnahorutrue = true;
                Start();
@@ -1965,7 +1965,7 @@ namespace usporadaniKlavesnice
                 {
                     down[j] = 0;
                 }
-                downt = (Bitmap)pictureBox1.Image.Clone(); fu.pictureBox1.Image = downt;
+                downt = (Bitmap)pictureBox1.Image.Clone(); kalibruj.pictureBox1.Image = downt;
                 vyplneni(down,downt);
                 btndolutrue = true;
                 Start();
@@ -1976,7 +1976,7 @@ namespace usporadaniKlavesnice
             /// </summary>
             private void GO_Click(object sender, EventArgs e)
             {
-                fu.Close();
+                kalibruj.Close();
                 nactiKlavesnici();
                 setFormProperties();
             }
@@ -1985,7 +1985,7 @@ namespace usporadaniKlavesnice
             {
                 // The single-slot semaphore lets only one of the six threads run at a time. They
                 // all share temp, Accu and actual_mezisoucet.
-                s.WaitOne();
+                semafor.WaitOne();
                 Console.WriteLine("ja jsem " + System.Threading.Thread.CurrentThread.Name + " vlakno");
                 try
                 {
@@ -2108,7 +2108,7 @@ namespace usporadaniKlavesnice
                 System.Threading.Thread.Sleep(100);
              // The semaphore is released only here. An exception thrown after WaitOne and outside
              // the try blocks would leave it held.
-             s.Release();
+             semafor.Release();
             }
             private void timer1_Tick(object sender, EventArgs e)
             {
@@ -2599,11 +2599,11 @@ namespace usporadaniKlavesnice
             private void button1_Click(object sender, EventArgs e)
             {
                 hough.Close();
-                fu.MdiParent = this;
-                fu.Show();
-                fu.Location=new Point(325,0);
-                fu.Size = new Size(432, 308);
-                fu.FormBorderStyle = FormBorderStyle.None;
+                kalibruj.MdiParent = this;
+                kalibruj.Show();
+                kalibruj.Location=new Point(325,0);
+                kalibruj.Size = new Size(432, 308);
+                kalibruj.FormBorderStyle = FormBorderStyle.None;
                 this.ClientSize = new System.Drawing.Size(780, 308);
                 this.kalibrovat.Visible = true;
                 this.nastaveni.Visible = true;
