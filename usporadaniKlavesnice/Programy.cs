@@ -26,9 +26,7 @@ namespace usporadaniKlavesnice
             sloupecProgramy = 0;
             CelkemRadek = 2;
             CelkemSloupec = 3;
-            // These dimensions must match CelkemRadek and CelkemSloupec, because Programy_Load
-            // fills every cell up to those counts.
-            _programy = new Label[2, 3];
+            _programy = new Label[CelkemRadek, CelkemSloupec];
           
             
         }

@@ -30,9 +30,7 @@ namespace usporadaniKlavesnice
             sloupec = 5;
             CelkemRadek = 9;
             CelkemSloupec = 12;
-            // These dimensions must match CelkemRadek and CelkemSloupec, which drive the fill
-            // loop.
-            _arr = new Label[9,12];
+            _arr = new Label[CelkemRadek, CelkemSloupec];
           
             
         }
