@@ -444,8 +444,7 @@ namespace usporadaniKlavesnice
             private void nactiKlavesnici()
             {
 
-                bool rozliseni = Rozliseni();
-                if (rozliseni==true)
+                if (Rozliseni())
                     {
                         this.Size = new Size(Screen.PrimaryScreen.WorkingArea.Width, 800);
                         //tab page controls
@@ -464,11 +463,9 @@ namespace usporadaniKlavesnice
                         fs = File.Open(path, FileMode.Open);
                         string line;
                         int record = 0;
-                        int record1 = 0;
-                        int record2 = 0;
-                        int record3 = 0;
-                        int record4 = 0;
-                        int record5 = 0;
+                        int vracimKlavesnici = 0;
+                        int vracimUmisteni = 0;
+                        int vracimHlas = 0;
                         using (StreamReader sr = new StreamReader(fs))
                         {
                         
@@ -490,25 +487,23 @@ namespace usporadaniKlavesnice
                                 }
                                 if (record >= 4 && record <= 7)
                                 {
-                                    if (line == "True")record1 = record;
+                                    if (line == "True")vracimKlavesnici = record;
                                 }
                                 if (record >= 8 && record <= 9)
                                 {
-                                    if (line == "True")record2 = record;
+                                    if (line == "True")vracimUmisteni = record;
                                 }
                                 if (record == 10)
                                 {
-                                    record3 = record;
                                     Email = line;
                                 }
                                 if (record == 11)
                                 {
-                                    record4 = record;
                                     Heslo = line;
                                 }
                                 if (record >= 12 && record <= 13)
                                 {
-                                    if (line == "True") record5 = record;
+                                    if (line == "True") vracimHlas = record;
                                 }
                                 record++;
                             }
@@ -527,22 +522,22 @@ namespace usporadaniKlavesnice
                             }
                         // When neither voice line is "True", Hlas stays null. balabolka then
                         // passes an empty name.
-                        if (record5 == 12)
+                        if (vracimHlas == 12)
                         {
                             Hlas = "violka";
                         }
                         else
-                            if (record5 == 13)
+                            if (vracimHlas == 13)
                             {
                                 Hlas = "bob";
                             }
 
-                        if (record2 == 8)
+                        if (vracimUmisteni == 8)
                         {
                             Umisteni = "nahore";
                         }
                         else
-                            if (record2 == 9)
+                            if (vracimUmisteni == 9)
                             {
                                 Umisteni = "dole";
                             }
@@ -551,7 +546,7 @@ namespace usporadaniKlavesnice
                             // copies that keyboard's cursor, grid size and label grid into radek,
                             // sloupec, CelkemRadek, CelkemSloupec and _arr, which every movement
                             // handler works on.
-                            if (record1 == 4)//zobrazeni normal modelu
+                            if (vracimKlavesnici == 4)//zobrazeni normal modelu
                             {
                                 klavesnice = "normal";
                                 if(automat == true)
@@ -592,7 +587,7 @@ namespace usporadaniKlavesnice
                         #endregion
                         #region piktogramova
                             else
-                                if (record1 == 5)//zobrazeni piktogramove klavesnice
+                                if (vracimKlavesnici == 5)//zobrazeni piktogramove klavesnice
                                 {
                                     TopMost = false;
                                     klavesnice = "piktogramova";
@@ -634,7 +629,7 @@ namespace usporadaniKlavesnice
                         #endregion
                         #region frekvencni
                             else
-                                if (record1 == 6)//zobrazeni frekvencni klavesnice
+                                if (vracimKlavesnici == 6)//zobrazeni frekvencni klavesnice
                                 {
                                     klavesnice = "frekvencni";
                                     if (vracimRezim == 0)
@@ -704,7 +699,7 @@ namespace usporadaniKlavesnice
                                 }
                         #endregion
                         #region detska
-                                else if (record1 == 7)//zobrazeni detske klavesnice
+                                else if (vracimKlavesnici == 7)//zobrazeni detske klavesnice
                                 {
                                     klavesnice = "detska";
                                     if (automat == true)
