@@ -169,19 +169,37 @@ static class Beh
     {
         Cursor.Position = prvek.PointToScreen(new Point(5, 5));
         Cekej(100);
+        PosliKlavesu(keysym);
+        Smycka(() => false, 300);
+    }
+
+    /// <summary>
+    /// A key (an X keysym) pressed and released on the X keyboard, from any thread.
+    /// </summary>
+    public static void PosliKlavesu(int keysym)
+    {
         IntPtr displej = XOpenDisplay(IntPtr.Zero);
         uint kod = XKeysymToKeycode(displej, (IntPtr)keysym);
         XTestFakeKeyEvent(displej, kod, true, IntPtr.Zero);
         XTestFakeKeyEvent(displej, kod, false, IntPtr.Zero);
         XCloseDisplay(displej);
-        // Under Mono only Application.Run hands keys to ProcessCmdKey; DoEvents does not.
+    }
+
+    /// <summary>
+    /// Runs the message loop until the condition holds or the time is up. Under Mono only
+    /// Application.Run hands keys to ProcessCmdKey; DoEvents does not.
+    /// </summary>
+    public static bool Smycka(Func<bool> podminka, int ms)
+    {
         ApplicationContext smycka = new ApplicationContext();
-        using (System.Windows.Forms.Timer konec = new System.Windows.Forms.Timer { Interval = 300 })
+        Stopwatch hodiny = Stopwatch.StartNew();
+        using (System.Windows.Forms.Timer kontrola = new System.Windows.Forms.Timer { Interval = 20 })
         {
-            konec.Tick += (o, e) => smycka.ExitThread();
-            konec.Start();
+            kontrola.Tick += (o, e) => { if (podminka() || hodiny.ElapsedMilliseconds > ms) smycka.ExitThread(); };
+            kontrola.Start();
             Application.Run(smycka);
         }
+        return podminka();
     }
 
     public static T Okno<T>() where T : Form
