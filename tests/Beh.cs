@@ -186,6 +186,17 @@ static class Beh
     }
 
     /// <summary>
+    /// A key pressed on the X keyboard and given a moment to arrive while the UI thread is busy,
+    /// then the timer's tick run once: the message loop that follows must still get the key.
+    /// </summary>
+    public static void KlavesaPredTikem(Form1 okno, int keysym, string tik)
+    {
+        PosliKlavesu(keysym);
+        Thread.Sleep(200);
+        typeof(Form1).GetMethod(tik, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(okno, new object[] { null, EventArgs.Empty });
+    }
+
+    /// <summary>
     /// Runs the message loop until the condition holds or the time is up. Under Mono only
     /// Application.Run hands keys to ProcessCmdKey; DoEvents does not.
     /// </summary>

@@ -1,9 +1,6 @@
-using System;
 using System.Diagnostics;
 using System.Drawing;
 using System.Linq;
-using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using usporadaniKlavesnice;
 using Xunit;
@@ -51,8 +48,8 @@ public class OvladaniTests
 
     /// <summary>
     /// An arrow key pressed on the X keyboard reaches Form1, and the screen shows the cell it
-    /// moved to yellow and the cell it left white. A key pressed while the last gesture tick's
-    /// workers still run is not lost: the next tick does not wait for them and then pump it.
+    /// moved to yellow and the cell it left white. A key pressed while the UI thread is busy is
+    /// not lost: the gesture tick leaves it to the message loop.
     /// </summary>
     [Fact]
     public void ArrowKeyMovesTheYellowCellOnScreen()
@@ -66,25 +63,7 @@ public class OvladaniTests
             Assert.Equal(Color.Yellow.ToArgb(), Beh.NaObrazovce(okno._arr[2, 8]).GetPixel(3, 3).ToArgb());
             Assert.Equal(Color.White.ToArgb(), Beh.NaObrazovce(opustena).GetPixel(3, 3).ToArgb());
 
-            MethodInfo tik = typeof(Form1).GetMethod("timer1_Tick", BindingFlags.Instance | BindingFlags.NonPublic);
-            Thread ui = Thread.CurrentThread;
-            ManualResetEventSlim tikSkoncil = new ManualResetEventSlim();
-            // The key goes once the next tick is over, or once that tick has waited 200 ms.
-            Thread stisk = new Thread(() =>
-            {
-                Stopwatch ceka = Stopwatch.StartNew();
-                while (!tikSkoncil.IsSet && ceka.ElapsedMilliseconds < 200)
-                {
-                    if ((ui.ThreadState & System.Threading.ThreadState.WaitSleepJoin) == 0)
-                        ceka.Restart();
-                    Thread.Sleep(1);
-                }
-                Beh.PosliKlavesu(0xff51); // XK_Left
-            });
-            tik.Invoke(okno, new object[] { null, EventArgs.Empty });
-            stisk.Start();
-            tik.Invoke(okno, new object[] { null, EventArgs.Empty });
-            tikSkoncil.Set();
+            Beh.KlavesaPredTikem(okno, 0xff51, "timer1_Tick"); // XK_Left
             Assert.True(Beh.Smycka(() => okno.sloupec == 7, 10000));
             Assert.Equal(Color.Yellow.ToArgb(), Beh.NaObrazovce(okno._arr[2, 7]).GetPixel(3, 3).ToArgb());
         }

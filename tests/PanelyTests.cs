@@ -69,7 +69,7 @@ public class PanelyTests
 
     /// <summary>
     /// l_clk_m clicks a button under the pointer on the X display; left_m moves the pointer
-    /// until stop_m, on which the highlight waits.
+    /// until stop_m, on which the highlight waits: Enter pressed while a move tick runs stops it.
     /// </summary>
     [Fact]
     public void MouseClicksAndMovesThePointerUntilStop()
@@ -89,12 +89,16 @@ public class PanelyTests
             Assert.Same(Beh.Okno<Mouse>().vratbuttony(), okno._arr);
             Beh.Potvrd(okno, 0, 0);
             Assert.True(Beh.CekejNa(() => kliknuti == 1));
+            // The X keyboard goes to the focused window, as for a user whose only window is Form1.
+            okno.Activate();
+            Cursor.Position = okno.PointToScreen(new Point(500, 300));
 
             int x = Cursor.Position.X;
             Beh.Potvrd(okno, 1, 0);
             Assert.Equal("stop_m", okno._arr[okno.radek, okno.sloupec].Name);
             Assert.True(Beh.CekejNa(() => Cursor.Position.X < x - 5));
-            Beh.Klavesa(okno, Keys.Return);
+            Beh.KlavesaPredTikem(okno, 0xff0d, "timer_mouse_Tick"); // XK_Return
+            Assert.True(Beh.Smycka(() => !okno.doleva_mouse, 10000));
             Beh.Cekej(100);
             x = Cursor.Position.X;
             Beh.Cekej(300);

@@ -2189,9 +2189,6 @@ namespace usporadaniKlavesnice
                                                 automatPohyb("p_check");
                                             label7.Text = "check";
                                         }
-                // Pending messages are pumped before the timer is restarted. This keeps the UI
-                // responsive while this tick runs.
-                Application.DoEvents();
                 timer1.Start();
             }
 
@@ -2535,7 +2532,6 @@ namespace usporadaniKlavesnice
                         MyThread.Start();
                     }
                     
-                    Application.DoEvents();
                     timer_mouse.Start();
             }
 
