@@ -193,6 +193,14 @@ static class Beh
     {
         PosliKlavesu(keysym);
         Thread.Sleep(200);
+        Tik(okno, tik);
+    }
+
+    /// <summary>
+    /// The timer's tick run once on this thread, as the timer runs it.
+    /// </summary>
+    public static void Tik(Form1 okno, string tik)
+    {
         typeof(Form1).GetMethod(tik, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(okno, new object[] { null, EventArgs.Empty });
     }
 
@@ -290,8 +298,16 @@ static class Beh
         foreach (Form zbyly in Application.OpenForms.Cast<Form>().ToList())
             zbyly.Close();
         Application.DoEvents();
-        string[] pracovnici = { "normal", "left", "right", "up", "down", "check" };
-        CekejNa(() => !Directory.GetDirectories("/proc/self/task").Any(d => pracovnici.Contains(JmenoVlakna(d))), 120000);
+        CekejNa(() => Pracovnici() == 0, 120000);
+    }
+
+    /// <summary>
+    /// How many gesture workers (the threads named after the six positions) are still alive.
+    /// </summary>
+    public static int Pracovnici()
+    {
+        string[] jmena = { "normal", "left", "right", "up", "down", "check" };
+        return Directory.GetDirectories("/proc/self/task").Count(d => jmena.Contains(JmenoVlakna(d)));
     }
 
     private static string JmenoVlakna(string slozka)

@@ -10,6 +10,7 @@ public class OvladaniTests
     /// <summary>
     /// The six positions are stored from six different pictures; the live picture then picks
     /// the move each second: Vlevo walks left, Nahoru up to the edge, Potvrdit types the key.
+    /// Ticks in a row leave no more than one tick's six workers alive.
     /// </summary>
     [Fact]
     public void BestMatchingHeadPositionMovesTheHighlightAndConfirms()
@@ -25,6 +26,9 @@ public class OvladaniTests
             okno.GO.PerformClick();
             Assert.True(Beh.CekejNa(() => okno.label7.Text == "normal"));
             Assert.Equal(new[] { 2, 9 }, new[] { okno.radek, okno.sloupec });
+            for (int i = 0; i < 3; i++)
+                Beh.Tik(okno, "timer1_Tick");
+            Assert.InRange(Beh.Pracovnici(), 0, 6);
 
             Beh.Ukaz(vlevo);
             Assert.True(Beh.CekejNa(() => okno.sloupec == 8));

@@ -39,6 +39,8 @@ namespace usporadaniKlavesnice
         private bool piktogramovaIsUsed=false;
         public Bitmap temp;
         public Bitmap copytmp;
+        // The six worker threads of the last gesture tick.
+        private System.Threading.Thread[] vlakna = new System.Threading.Thread[0];
         public int Value;
         private float left_vysledek=0;
         private float right_vysledek=0;
@@ -2105,8 +2107,11 @@ namespace usporadaniKlavesnice
             }
             private void timer1_Tick(object sender, EventArgs e)
             {
-                // The timer stops for the length of the tick so that ticks cannot overlap.
+                // The timer stops for the length of the tick so that ticks cannot overlap, and
+                // the threads of the last tick end before new ones start.
                 timer1.Stop();
+                foreach (System.Threading.Thread vlakno in vlakna)
+                    vlakno.Join();
                     // Six worker threads start, one per calibrated position. All of them queue on
                     // the same semaphore.
                     System.Threading.Thread MyThread = new System.Threading.Thread(new System.Threading.ThreadStart(ThreadProc));
@@ -2133,9 +2138,11 @@ namespace usporadaniKlavesnice
                     MyThread6.Name = "check";
                     MyThread6.Start();
 
-                    // The scores are read right after the threads start, so they hold values from
-                    // earlier ticks. A tie for the top score matches no branch, and no move
-                    // happens.
+                    vlakna = new[] { MyThread, MyThread2, MyThread3, MyThread4, MyThread5, MyThread6 };
+
+                    // The scores are read right after the threads start, so they hold the values
+                    // of the last tick, whose threads have all ended. A tie for the top score
+                    // matches no branch, and no move happens.
                     if (left_vysledek > right_vysledek && left_vysledek > up_vysledek && left_vysledek > down_vysledek && left_vysledek > normal_vysledek && left_vysledek > check_vysledek)
                     {
                         if(automat==false)
